@@ -106,6 +106,11 @@ namespace Speech
             
         }
 
+        private void frmRead4Me_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            this.UnregisterClipboardViewer();
+        }
+
         private void btnSound_Click(object sender, EventArgs e)
         {
             MixerForm m = new MixerForm();

@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Forms;
+
+namespace Speech
+{
+    /// <summary>
+    /// The About dialog: the program's name and version
+    /// </summary>
+    public partial class AboutMe : Form
+    {
+        public AboutMe()
+        {
+            InitializeComponent();
+            lblVersion.Text = "Version " + Application.ProductVersion;
+        }
+
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}
