@@ -11,7 +11,7 @@ namespace Speech
         public AboutMe()
         {
             InitializeComponent();
-            lblVersion.Text = "Version " + Application.ProductVersion;
+            lblVersion.Text = "Version " + typeof(AboutMe).Assembly.GetName().Version;
         }
 
         private void btnOk_Click(object sender, EventArgs e)

@@ -24,7 +24,7 @@ namespace Speech
         {
             uint volume;
             waveOutGetVolume(IntPtr.Zero, out volume);
-            sliderVolume.Value = (int)((volume & 0xFFFF) * sliderVolume.Maximum / 0xFFFF);
+            sliderVolume.Value = (int)Math.Round((volume & 0xFFFF) * sliderVolume.Maximum / (double)0xFFFF);
         }
 
         private void sliderVolume_Scroll(object sender, EventArgs e)

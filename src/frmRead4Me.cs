@@ -154,7 +154,7 @@ namespace Speech
                     {
                        int i = sr.Read();
 
-                       if(i > 31 && i < 126 || i == 10 || i == 13)
+                       if(i > 31 && i < 127 || i == 10 || i == 13)
                        {
                            sB.Append((char)i);
                        }

@@ -1,10 +1,9 @@
 // Stand-in for Windows' speech engine (System.Speech.Synthesis), with just the members that Read 4 Me uses.
 // It hands the synthesis on to Debian's espeak-ng, one word at a time, so that each word is reported as it is spoken.
-// Speaking takes as long as the audio lasts: it is played where there is a sound device, and waited for where there is none.
+// Speaking takes as long as the audio lasts: espeak-ng plays it where there is a sound device, and it is waited for where there is none.
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Media;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -168,7 +167,6 @@ namespace System.Speech.Synthesis
 
                 foreach (Match word in Regex.Matches(text, @"\S+"))
                 {
-                    byte[] wav = Espeak(word.Value, "--stdout");
                     if (!Wait(prompt, 0))
                     {
                         break;
@@ -176,16 +174,11 @@ namespace System.Speech.Synthesis
 
                     Raise(SpeakProgress, new SpeakProgressEventArgs(word.Value, word.Index));
                     Stopwatch played = Stopwatch.StartNew();
-                    try
-                    {
-                        new SoundPlayer(new MemoryStream(wav)).PlaySync();
-                    }
-                    catch (Exception)
-                    {
-                    }
+                    byte[] wav = Espeak(word.Value, Directory.Exists("/dev/snd") ? string.Empty : "--stdout");
 
-                    // The audio lasts as many milliseconds as its bytes past the 44-byte header take at its byte rate.
-                    if (!Wait(prompt, (wav.Length - 44) * 1000L / BitConverter.ToInt32(wav, 28) - played.ElapsedMilliseconds))
+                    // Where espeak-ng could not play it, the audio's length is waited for: its bytes past the 44-byte header at its byte rate.
+                    long length = wav.Length > 44 ? (wav.Length - 44) * 1000L / BitConverter.ToInt32(wav, 28) : 0;
+                    if (!Wait(prompt, length - played.ElapsedMilliseconds))
                     {
                         break;
                     }
