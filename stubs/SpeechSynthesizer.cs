@@ -74,6 +74,7 @@ namespace System.Speech.Synthesis
                 context = SynchronizationContext.Current;
                 prompts.Enqueue(textToSpeak);
                 pending++;
+                paused = false;
                 if (worker == null)
                 {
                     worker = new Thread(Run);
