@@ -359,7 +359,7 @@ namespace Speech
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "frmRead4Me";
             this.Text = "Read 4 Me";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.frmRead4Me_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmRead4Me_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.slider)).EndInit();
             this.contextMenuStrip1.ResumeLayout(false);

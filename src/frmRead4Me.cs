@@ -99,7 +99,7 @@ namespace Speech
             speaker.Resume();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmRead4Me_Load(object sender, EventArgs e)
         {
             this.RegisterClipboardViewer();
 
