@@ -31,7 +31,7 @@ namespace Speech
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmRead4Me));
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnRead = new System.Windows.Forms.Button();
             this.btnStop = new System.Windows.Forms.Button();
             this.slider = new System.Windows.Forms.TrackBar();
             this.btnPause = new System.Windows.Forms.Button();
@@ -54,7 +54,7 @@ namespace Speech
             this.changeVoiceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.btnReadWithMe = new System.Windows.Forms.Button();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblSpeed = new System.Windows.Forms.Label();
             this.btnNextMail = new System.Windows.Forms.Button();
             this.btnReadEmails = new System.Windows.Forms.Button();
             this.axAgentCtl = new AxAgentObjects.AxAgent();
@@ -67,18 +67,18 @@ namespace Speech
             ((System.ComponentModel.ISupportInitialize)(this.axAgentCtl)).BeginInit();
             this.SuspendLayout();
             // 
-            // button1
+            // btnRead
             // 
-            this.button1.BackColor = System.Drawing.Color.Lime;
-            this.button1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button1.ForeColor = System.Drawing.SystemColors.Desktop;
-            this.button1.Location = new System.Drawing.Point(596, 428);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(118, 28);
-            this.button1.TabIndex = 0;
-            this.button1.Text = "Read";
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnRead.BackColor = System.Drawing.Color.Lime;
+            this.btnRead.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnRead.ForeColor = System.Drawing.SystemColors.Desktop;
+            this.btnRead.Location = new System.Drawing.Point(596, 428);
+            this.btnRead.Name = "btnRead";
+            this.btnRead.Size = new System.Drawing.Size(118, 28);
+            this.btnRead.TabIndex = 0;
+            this.btnRead.Text = "Read";
+            this.btnRead.UseVisualStyleBackColor = false;
+            this.btnRead.Click += new System.EventHandler(this.btnRead_Click);
             // 
             // btnStop
             // 
@@ -277,14 +277,14 @@ namespace Speech
             this.btnReadWithMe.UseVisualStyleBackColor = false;
             this.btnReadWithMe.Click += new System.EventHandler(this.btnReadWithMe_Click);
             // 
-            // label1
+            // lblSpeed
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(20, 428);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(79, 13);
-            this.label1.TabIndex = 12;
-            this.label1.Text = "Speach speed:";
+            this.lblSpeed.AutoSize = true;
+            this.lblSpeed.Location = new System.Drawing.Point(20, 428);
+            this.lblSpeed.Name = "lblSpeed";
+            this.lblSpeed.Size = new System.Drawing.Size(79, 13);
+            this.lblSpeed.TabIndex = 12;
+            this.lblSpeed.Text = "Speach speed:";
             // 
             // btnNextMail
             // 
@@ -344,14 +344,14 @@ namespace Speech
             this.ClientSize = new System.Drawing.Size(750, 499);
             this.Controls.Add(this.axAgentCtl);
             this.Controls.Add(this.btnReadEmails);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblSpeed);
             this.Controls.Add(this.btnReadWithMe);
             this.Controls.Add(this.menuStrip1);
             this.Controls.Add(this.rtText);
             this.Controls.Add(this.btnNextMail);
             this.Controls.Add(this.btnResume);
             this.Controls.Add(this.slider);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnRead);
             this.Controls.Add(this.btnSound);
             this.Controls.Add(this.btnStop);
             this.Controls.Add(this.btnPause);
@@ -374,7 +374,7 @@ namespace Speech
 
         #endregion
 
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnRead;
         private RTF rtText;
         private System.Windows.Forms.Button btnStop;
         private System.Windows.Forms.TrackBar slider;
@@ -392,7 +392,7 @@ namespace Speech
         private System.Windows.Forms.ToolStripMenuItem clearToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem readSelectedToolStripMenuItem;
         private System.Windows.Forms.Button btnReadWithMe;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblSpeed;
         private System.Windows.Forms.ToolStripMenuItem openWordDocToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem readFromClipboardToolStripMenuItem;

@@ -66,7 +66,7 @@ namespace Speech
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnRead_Click(object sender, EventArgs e)
         {
             isClear = false;
             speaker.Rate = slider.Value;

@@ -56,7 +56,7 @@ namespace Read4Me.Tests
                 Assert.Equal("Read 4 Me", form.Text);
                 Assert.Equal(16, form.Icon.Width);
                 Assert.Equal(new[] { "&File", "&Content", "Settings", "About" }, Get<MenuStrip>("menuStrip1").Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
-                Assert.True(Get<Button>("button1").Visible);
+                Assert.True(Get<Button>("btnRead").Visible);
             });
         }
 
@@ -67,7 +67,7 @@ namespace Read4Me.Tests
             {
                 Box.Text = "alpha beta gamma";
                 Get<TrackBar>("slider").Value = 5;
-                Click("button1");
+                Click("btnRead");
                 Assert.Equal(5, Speaker.Rate);
                 Assert.True(Until(() => Speaker.State == SynthesizerState.Ready));
                 Assert.Equal(new[] { "alpha", "beta", "gamma" }, spoken);
@@ -94,7 +94,7 @@ namespace Read4Me.Tests
             Run(delegate
             {
                 Box.Text = "one two three four five six seven eight";
-                Click("button1");
+                Click("btnRead");
                 Assert.True(Until(() => spoken.Count >= 1));
                 Click("btnPause");
                 Assert.Equal(SynthesizerState.Paused, Speaker.State);
@@ -315,7 +315,7 @@ namespace Read4Me.Tests
                 answers.Enqueue(d => Choose(d, doc));
                 Click("openWordDocToolStripMenuItem");
                 Assert.Equal(new[] { "Hello from Word.", string.Empty, "Second paragraph here." }, Box.Text.Trim().Split('\n'));
-                Click("button1");
+                Click("btnRead");
                 Assert.True(Until(() => Speaker.State == SynthesizerState.Ready));
                 Assert.Equal(new[] { "Hello", "from", "Word.", "Second", "paragraph", "here." }, spoken);
 
