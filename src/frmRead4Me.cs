@@ -142,7 +142,6 @@ namespace Speech
         private bool LoadFileStream(string fileName)
         {
             isClear = false;
-            bool b = true;
             
             try
             {
@@ -171,7 +170,7 @@ namespace Speech
             }
 
 
-            return b;
+            return true;
         }
 
         private void menuOpenToRead_Click(object sender, EventArgs e)
@@ -392,7 +391,7 @@ namespace Speech
             {
                 StringBuilder sB = new StringBuilder(100);
                 foreach (string v in _hyperlink)
-                    sB.Append(v.ToString() + "\n");
+                    sB.Append(v + "\n");
             }
 
             
